@@ -29,7 +29,7 @@ namespace System.Management
                     string name = Path.GetFileName(dir);
                     if (name.StartsWith("loop") || name.StartsWith("ram") || name.StartsWith("zram"))
                         continue;
-                    string model = ReadLine(Path.Combine(dir, "device/model"));
+                    string model = ReadText(Path.Combine(dir, "device/model"));
                     moc.Add(new ManagementObject("Model", model == "" ? name : model));
                 }
             }
@@ -39,8 +39,8 @@ namespace System.Management
                 {
                     if (Path.GetFileName(dir) == "lo")
                         continue;
-                    ManagementObject mo = new ManagementObject("MacAddress", ReadLine(Path.Combine(dir, "address")).ToUpper());
-                    mo.Properties["IPEnabled"] = new PropertyData { Value = ReadLine(Path.Combine(dir, "operstate")) == "up" };
+                    ManagementObject mo = new ManagementObject("MacAddress", ReadText(Path.Combine(dir, "address")).ToUpper());
+                    mo.Properties["IPEnabled"] = new PropertyData { Value = ReadText(Path.Combine(dir, "operstate")) == "up" };
                     moc.Add(mo);
                 }
             }
@@ -66,7 +66,7 @@ namespace System.Management
             return string.Join("-", keys.Where(found.ContainsKey).Select(k => found[k]));
         }
 
-        private static string ReadLine(string file)
+        private static string ReadText(string file)
         {
             return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
         }
