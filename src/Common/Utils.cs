@@ -108,7 +108,7 @@ namespace ZalbeRio.Common
                     }
 
                     //最后一个字节只截取了汉字的一半时多取一个字节
-                    if (p_Length > 0 && myBytes[myEndIndex - 1] > 127 && CPCount[p_Length - 1] == 1)
+                    if (p_Length > 0 && myEndIndex < myBytes.Length && myBytes[myEndIndex - 1] > 127 && CPCount[p_Length - 1] == 1)
                         myRealLength = p_Length + 1;
 
                     myResultBytes = new byte[myRealLength];

@@ -18,6 +18,7 @@ namespace ZalbeRio.Tests
         {
             Assert.Equal("abc...", Utils.GetSubString("abcdef", 3, "..."));
             Assert.Equal("ab", Utils.GetSubString("ab", 5, "..."));
+            Assert.Equal("ab中", Utils.GetSubString("ab中", 10, "..."));
         }
 
         [Fact]
