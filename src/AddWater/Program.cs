@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 namespace ZalbeRio.AddWater
 {
     static class Program
@@ -9,7 +8,6 @@ namespace ZalbeRio.AddWater
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main()
         {
             Application.EnableVisualStyles();

@@ -13,7 +13,6 @@ namespace ZalbeRio.AddWater.Properties
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resources()
         {
         }
@@ -21,7 +20,6 @@ namespace ZalbeRio.AddWater.Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static ResourceManager ResourceManager
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))
@@ -36,12 +34,10 @@ namespace ZalbeRio.AddWater.Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static CultureInfo Culture
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return resourceCulture;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 resourceCulture = value;

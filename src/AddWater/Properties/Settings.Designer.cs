@@ -1,6 +1,5 @@
 namespace ZalbeRio.AddWater.Properties {
     using System.Configuration;
-    using System.Runtime.CompilerServices;
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -9,7 +8,6 @@ namespace ZalbeRio.AddWater.Properties {
         
         private static Settings defaultInstance;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static Settings()
         {
             defaultInstance = (Settings)SettingsBase.Synchronized((SettingsBase) new Settings());
@@ -17,7 +15,6 @@ namespace ZalbeRio.AddWater.Properties {
 
         public static Settings Default
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return defaultInstance;
