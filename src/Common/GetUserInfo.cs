@@ -22,15 +22,12 @@ namespace ZalbeRio.Common
                 ManagementObjectCollection moc = mc.GetInstances();
                 foreach (ManagementObject mo in moc)
                 {
-                    if (true)
-                    {
-                        //   获取CPU序列号代码     
-                        str = mo.Properties["ProcessorId"].Value.ToString();
-                    }
+                    //   获取CPU序列号代码     
+                    str = mo.Properties["ProcessorId"].Value.ToString();
                 }
-                if (str.ToString() != "")
+                if (str != "")
                 {
-                    strCpuNo = str.ToString();
+                    strCpuNo = str;
                 }
                 return strCpuNo;
             }
@@ -56,7 +53,7 @@ namespace ZalbeRio.Common
                 {
                     strHardDiskNo = (string)mo.Properties["Model"].Value;
                 }
-                return strHardDiskNo.ToString();
+                return strHardDiskNo;
             }
             catch
             {

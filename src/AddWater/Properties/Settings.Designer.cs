@@ -10,7 +10,7 @@ namespace ZalbeRio.AddWater.Properties {
 
         static Settings()
         {
-            defaultInstance = (Settings)SettingsBase.Synchronized((SettingsBase) new Settings());
+            defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
         }
 
         public static Settings Default
